@@ -14,7 +14,7 @@ namespace CLS
   {
   // German
 	ProjektTexte[0,0] = "Color LIFE Sound";
-	ProjektTexte[0,1] = "Color LIFE Sound\n\nDie Vollversion erhalten Sie im Download-Shop von www.vendor.example.\n\nFragen und Anregungen richten Sie bitte an die Entwickler.";
+	ProjektTexte[0,1] = "Die Vollversion gibt es im Download-Shop von www.vendor.example. Fragen und Anregungen bitte an die Entwickler.";
 	ProjektTexte[0,2] = "Bereit";
 	ProjektTexte[0,3] = "Color LIFE Sound - Testversion";
 	MessageBoxTexte[0,1] = "Zellen können nur bei einer ganzzahligen Zellengröße gesetzt werden.";
@@ -34,7 +34,7 @@ namespace CLS
   // English
   //
 	ProjektTexte[1,0] = "Color LIFE Sound";
-	ProjektTexte[1,1] = "Color LIFE Sound\n\nThe full version is available in the Download-Shop of www.vendor.example.\n\nPlease send questions and suggestions to the developers.";
+	ProjektTexte[1,1] = "The full version is in the Download-Shop of www.vendor.example. Questions and suggestions please to the developers.";
 	ProjektTexte[1,2] = "Ready";
 	ProjektTexte[1,3] = "Color LIFE Sound - test version";
 	MessageBoxTexte[1,1] = "Cells can be set only with a whole-number cell size.";
@@ -54,7 +54,7 @@ namespace CLS
   // Spanish
   //
 	ProjektTexte[2,0] = "Color LIFE Sound";
-	ProjektTexte[2,1] = "Color LIFE Sound\n\nLa versión completa está en la Descargar-tienda de www.vendor.example.\n\nPreguntas y sugerencias a los diseñadores.";
+	ProjektTexte[2,1] = "La versión completa está en la Descargar-tienda de www.vendor.example. Preguntas y sugerencias a los diseñadores.";
 	ProjektTexte[2,2] = "Listo";
 	ProjektTexte[2,3] = "Color LIFE Sound - versión de prueba";
 	MessageBoxTexte[2,1] = "Las células sólo se pueden poner con un tamaño de célula entero.";
@@ -74,7 +74,7 @@ namespace CLS
   // Portuguese
   //
 	ProjektTexte[3,0] = "Color LIFE Sound";
-	ProjektTexte[3,1] = "Color LIFE Sound\n\nA versão completa está na Baixar-loja de www.vendor.example.\n\nPerguntas e sugestões ao fomentador.";
+	ProjektTexte[3,1] = "A versão completa está na Baixar-loja de www.vendor.example. Perguntas e sugestões ao fomentador.";
 	ProjektTexte[3,2] = "Pronto";
 	ProjektTexte[3,3] = "Color LIFE Sound - versão de teste";
 	MessageBoxTexte[3,1] = "As celas só podem ser postas com um tamanho de cela inteiro.";
@@ -94,7 +94,7 @@ namespace CLS
   // Italian
   //
 	ProjektTexte[4,0] = "Color LIFE Sound";
-	ProjektTexte[4,1] = "Color LIFE Sound\n\nLa versione completa è nel Scarica-negozio di www.vendor.example.\n\nDomande e suggerimenti allo sviluppatore.";
+	ProjektTexte[4,1] = "La versione completa è nel Scarica-negozio di www.vendor.example. Domande e suggerimenti allo sviluppatore.";
 	ProjektTexte[4,2] = "Pronto";
 	ProjektTexte[4,3] = "Color LIFE Sound - versione di prova";
 	MessageBoxTexte[4,1] = "Le celle si possono mettere solo con una grandezza di cella intera.";
@@ -114,7 +114,7 @@ namespace CLS
   // French
   //
 	ProjektTexte[5,0] = "Color LIFE Sound";
-	ProjektTexte[5,1] = "Color LIFE Sound\n\nLa version complète: Téléchargez le magasin de www.vendor.example.\n\nQuestions et suggestions aux développeurs.";
+	ProjektTexte[5,1] = "La version complète: Téléchargez le magasin de www.vendor.example. Questions et suggestions aux développeurs.";
 	ProjektTexte[5,2] = "Prêt";
 	ProjektTexte[5,3] = "Color LIFE Sound - version d'essai";
 	MessageBoxTexte[5,1] = "Les cellules ne peuvent être posées qu'avec une taille de cellule entière.";
