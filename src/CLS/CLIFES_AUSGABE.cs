@@ -11,7 +11,7 @@ namespace CLS
 	/// </summary>
 	public partial class CLIFES
 	{
-		private Bitmap Bild;
+		internal Bitmap Bild;
 
 
 		public void Ausgabe()

@@ -148,14 +148,16 @@ namespace CLS
 			G.Farbschrw_gruen = Bereich(G.Farbschrw_gruen, -CLIFES_GLOBALS.FARBSCHRWMAX, CLIFES_GLOBALS.FARBSCHRWMAX, CLIFES_GLOBALS.FARBSCHRWANF);
 			G.Farbschrw_blau = Bereich(G.Farbschrw_blau, -CLIFES_GLOBALS.FARBSCHRWMAX, CLIFES_GLOBALS.FARBSCHRWMAX, CLIFES_GLOBALS.FARBSCHRWANF);
 
+			// The test version has no Gestalten, decimal sizes, true colours or colour dialog.
+			if (BGlobals.TESTVERSION)
+			{
+				G.Dezimaler_Z_d = G.Gestalten = G.WindowsFarbendialog = false;
+				G.Farbmischung = 0;
+			}
+
 			if (G.Farbmodus != CLIFES_GLOBALS.IDD_ZELLENALTER && G.Farbmodus != CLIFES_GLOBALS.IDD_GENERATION)
 			{
 				G.Farbmodus = CLIFES_GLOBALS.IDD_ZELLENALTER;
-			}
-
-			if (G.Gestalten)
-			{
-				Rechenregel_lesen(G.Gen_0_RR.ToString(), out G.Gen0_RRLeben, out G.Gen0_RRNeue);
 			}
 
 			Zellen_d_Array_Index(ref G.Zellen_d, 0);
@@ -375,6 +377,24 @@ namespace CLS
 																				  Farbteil(Basis.B + j * CLSGlobals.Farbschrw_blau));
 				}
 			}
+		}
+
+
+		/// <summary>
+		/// Moves the base colours (with eine_Grundfarbe the first) by the step widths, each part
+		/// running on past 255 from 0, and derives their shades again.
+		/// </summary>
+		public void Grundfarben_fortschreiben(Color[] Pal)
+		{
+			for (int k = 0; k < (CLSGlobals.eine_Grundfarbe ? 1 : 16); k++)
+			{
+				int i = CLIFES_GLOBALS.ZELLFARBANF + 16 * k;
+
+				Pal[i] = Color.FromArgb((Pal[i].R + CLSGlobals.Farbschrw_rot) & 255, (Pal[i].G + CLSGlobals.Farbschrw_gruen) & 255,
+										(Pal[i].B + CLSGlobals.Farbschrw_blau) & 255);
+			}
+
+			Farbtoene_ableiten(Pal);
 		}
 
 

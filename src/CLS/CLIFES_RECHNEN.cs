@@ -69,6 +69,11 @@ namespace CLS
 			Stand_vorher = Stand;
 			Stand = Neu;
 
+			if (CLSGlobals.Grundfarben_fortlaufend)
+			{
+				CLSProcs.Grundfarben_fortschreiben(CLSGlobals.ZellenPal);
+			}
+
 			Rand_pruefen();
 			Endzustand();
 		}

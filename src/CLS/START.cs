@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 [assembly: CLSCompliant(true)]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CLS.Tests")]
 
 namespace CLS
 {
