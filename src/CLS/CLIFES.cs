@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace CLS
 {
@@ -42,7 +43,7 @@ namespace CLS
 			while (!CLS.IsDisposed)
 			{
 				int Start = Environment.TickCount;
-				bool Zeichnen = false;
+				bool Zeichnen = false, Nachfragen = false;
 
 				CLS.ThreadSynchroStart();
 
@@ -60,11 +61,27 @@ namespace CLS
 
 					CLSGlobals.Aktion = CLSGlobals.GenNull ? 1 : CLSGlobals.AktGen ? 2 : BGlobals.Pause ? 3 : 4;
 
+					if (CLSGlobals.Aktion == 4 && CLSGlobals.Gestalten && Gestalten_Neu == 0 && CLSGlobals.Generation == 0)
+					{
+						Generation0_aufzeichnen();
+					}
+
 					if (CLSGlobals.Aktion == 4 && !CLSGlobals.Ende)
 					{
-						for (int s = 0; s < CLSGlobals.Schrittweite && !CLSGlobals.Ende; s++)
+						for (int s = 0; s < CLSGlobals.Schrittweite && !CLSGlobals.Ende && !Nachfragen; s++)
 						{
 							CLifeS_RECHNEN.Generation_berechnen();
+
+							if (CLSGlobals.Gestalten)
+							{
+								Rechenregel_wechseln();
+								Nachfragen = Neustart_faellig() && CLSGlobals.Gen0_Nachfrage;
+
+								if (Neustart_faellig() && !Nachfragen)
+								{
+									Generation0_Neustart();
+								}
+							}
 						}
 
 						CLifeS_SPVW.Groesse_anpassen();
@@ -93,7 +110,43 @@ namespace CLS
 					CLifeS_AUSGABE.Bild_ausgeben();
 				}
 
+				if (Nachfragen)
+				{
+					Gen0_nachfragen();
+				}
+
 				Thread.Sleep(Math.Max(10, CLSGlobals.Mindestzeit * 10 - (Environment.TickCount - Start)));
+			}
+		}
+
+
+		/// <summary>
+		/// Asks before the run starts again from generation 0; no ends the run.
+		/// </summary>
+		private void Gen0_nachfragen()
+		{
+			COLORLIFESOUND CLS = CLSGlobals.ColorLIFESound;
+			int L = BGlobals.User_Language - 1;
+			object Antwort = CLS.Invoke(new Func<DialogResult>(delegate
+			{
+				return MessageBox.Show(CLS, CLIFES_TEXTE.MessageBoxTexte[L, 3], CLIFES_TEXTE.ProjektTexte[L, 0], MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			}));
+
+			CLS.ThreadSynchroStart();
+			try
+			{
+				if ((DialogResult)Antwort == DialogResult.Yes)
+				{
+					Generation0_Neustart();
+				}
+				else
+				{
+					CLSGlobals.Ende = true;
+				}
+			}
+			finally
+			{
+				CLS.ThreadSynchroEnde();
 			}
 		}
 

@@ -107,7 +107,7 @@ namespace CLS
 
 			foreach (KeyValuePair<Control, KeyValuePair<string[,,], int>> B in Beschriftungen)
 			{
-				if (!(B.Key is NumericUpDown || B.Key is TextBox || B.Key is ComboBox))
+				if (!(B.Key is NumericUpDown || B.Key is TextBox || B.Key is ListBox))
 				{
 					B.Key.Text = B.Value.Key[L, B.Value.Value, 0];
 				}
@@ -127,6 +127,21 @@ namespace CLS
 			Beschriftungen[Kontrolle] = new KeyValuePair<string[,,], int>(Tabelle, i);
 
 			return Kontrolle;
+		}
+
+
+		/// <summary>
+		/// A number box with its caption before it; both take the texts of entry i.
+		/// </summary>
+		protected NumericUpDown Zahl(Control Seite, string[,,] Tabelle, int i, int x, int y, int Min, int Max, EventHandler Geaendert)
+		{
+			Beschriften(new Label(), Seite, Tabelle, i, x, y + 2, 150, 20);
+			NumericUpDown Feld = Beschriften(new NumericUpDown(), Seite, Tabelle, i, x + 150, y, 70, 22);
+			Feld.Minimum = Min;
+			Feld.Maximum = Max;
+			Feld.ValueChanged += Geaendert;
+
+			return Feld;
 		}
 
 

@@ -335,6 +335,42 @@ namespace CLS
 		}
 
 
+		/// <summary>
+		/// The rule text of two bit masks, three or more neighbour counts in a row as a range:
+		/// "Leben2,3 Neue3", "Leben1-3 Neue3".
+		/// </summary>
+		public string Rechenregel_Text(int Leben, int Neue)
+		{
+			return "Leben" + Nachbartext(Leben) + " Neue" + Nachbartext(Neue);
+		}
+
+
+		private static string Nachbartext(int Bits)
+		{
+			System.Collections.Generic.List<string> Teile = new System.Collections.Generic.List<string>();
+
+			for (int n = 0; n <= CLIFES_GLOBALS.MAXNACHBARN; n++)
+			{
+				int Bis = n;
+
+				if ((Bits >> n & 1) == 0)
+				{
+					continue;
+				}
+
+				while (Bis < CLIFES_GLOBALS.MAXNACHBARN && (Bits >> (Bis + 1) & 1) != 0)
+				{
+					Bis++;
+				}
+
+				Teile.Add(Bis - n >= 2 ? n + "-" + Bis : n.ToString());
+				n = Bis - n >= 2 ? Bis : n;
+			}
+
+			return string.Join(",", Teile.ToArray());
+		}
+
+
 		private static bool Nachbarliste(string Liste, out int Bits)
 		{
 			Bits = 0;

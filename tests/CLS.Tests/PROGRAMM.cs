@@ -71,6 +71,25 @@ namespace CLS.Tests
 			CLS.CLSProcs.LMausTaste(new MouseEventArgs(MouseButtons.Left, 1, x * ZPGr + 1, y * ZPGr + 1, 0));
 		}
 
+		/// <summary>
+		/// The controls of a type on a dialog, in the order they were placed.
+		/// </summary>
+		public static System.Collections.Generic.List<T> Kontrollen<T>(Control Eltern) where T : Control
+		{
+			System.Collections.Generic.List<T> Liste = new System.Collections.Generic.List<T>();
+
+			foreach (Control K in Eltern.Controls)
+			{
+				if (K is T)
+				{
+					Liste.Add((T)K);
+				}
+				Liste.AddRange(Kontrollen<T>(K));
+			}
+
+			return Liste;
+		}
+
 		public static bool lebt(COLORLIFESOUND CLS, int x, int y)
 		{
 			Point Np = CLS.CLSGlobals.MatrAusgNp;
