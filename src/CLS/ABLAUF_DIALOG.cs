@@ -17,7 +17,6 @@ namespace CLS
 		private CheckBox[] Neue = new CheckBox[CLIFES_GLOBALS.MAXNACHBARN + 1];
 		private NumericUpDown Mindestzeit, Schrittweite, Gen_Wechsel, Gen_Ende, Schrw_Leben, Schrw_Neue;
 		private CheckBox Gestalten, Schrw_Zufall, ausRRListe, Gen0_Nachfrage;
-		private bool Anzeige;	// while the values are shown, the controls' events change nothing
 
 		public ABLAUF_DIALOG(CLIFES_GLOBALS CLSGlobals, zenraTra.BASIS_GLOBALS BGlobals)
 			: this(CLSGlobals, BGlobals, new ABLAUF_DIALOG_TEXTE())
@@ -78,24 +77,6 @@ namespace CLS
 			Gruppe.Controls.Add(K);
 
 			return K;
-		}
-
-
-		private void Uebernehmen(ref int Wert, NumericUpDown Feld)
-		{
-			if (!Anzeige)
-			{
-				Wert = (int)Feld.Value;
-			}
-		}
-
-
-		private void Uebernehmen(ref bool Wert, CheckBox Feld)
-		{
-			if (!Anzeige)
-			{
-				Wert = Feld.Checked;
-			}
 		}
 
 

@@ -20,6 +20,7 @@ namespace CLS
 		protected TabControl Seiten = new TabControl();
 		protected ToolTip Tipps = new ToolTip();
 		protected Button OKKnopf = new Button(), AbbrechenKnopf = new Button(), HilfeKnopf = new Button();
+		protected bool Anzeige;		// while the values are shown, the controls' events change nothing
 
 		private string[,] Dialogtexte;
 		private DARSTELLUNG_DIALOG_TEXTE Basis = new DARSTELLUNG_DIALOG_TEXTE();
@@ -127,6 +128,29 @@ namespace CLS
 			Beschriftungen[Kontrolle] = new KeyValuePair<string[,,], int>(Tabelle, i);
 
 			return Kontrolle;
+		}
+
+
+		/// <summary>
+		/// A control's new value takes effect at once.
+		/// </summary>
+		protected void Uebernehmen(ref int Wert, NumericUpDown Feld)
+		{
+			if (!Anzeige)
+			{
+				Wert = (int)Feld.Value;
+				CLSGlobals.Ausgabezwang = true;
+			}
+		}
+
+
+		protected void Uebernehmen(ref bool Wert, CheckBox Feld)
+		{
+			if (!Anzeige)
+			{
+				Wert = Feld.Checked;
+				CLSGlobals.Ausgabezwang = true;
+			}
 		}
 
 

@@ -113,6 +113,8 @@ namespace CLS
 				CLSGlobals.GenNull = CLSGlobals.GenNull;
 				CLSGlobals.AktGen = CLSGlobals.AktGen;
 
+				// Without a settings file the defaults are checked and the shades derived here.
+				Programm_Init_Kontrolle();
 				BGlobals.GDIPlusClientSize = BGlobals.FormPanel.ClientSize;
 				CLSGlobals.ColorLIFESound.CLifeS.CLifeS_SPVW.Matrix_Init();
 				CLSGlobals.Ausgabezwang = true;
@@ -168,12 +170,7 @@ namespace CLS
 				Rechenregel_lesen(G.RRAdr[0].ToString(), out G.RRLeben, out G.RRNeue);
 			}
 
-			foreach (Color[] Pal in new Color[][] { G.ZPalHgrhellgrau, G.ZPalHgrschwarz, G.ZPalHgrweiss, G.ZPalHgrgruen, G.ZPalAnwender,
-													G.ZSPal1, G.ZSPal2, G.ZSPal3, G.ZSPal4 })
-			{
-				Farbtoene_ableiten(Pal);
-			}
-
+			Paletten_ableiten();
 			Ablauf_Abbr(true);
 			Darstellung_Abbr(true);
 		}
@@ -269,6 +266,7 @@ namespace CLS
 			}
 			else
 			{
+				Paletten_ableiten();
 				Array.Copy(G.AbbrGesamtZPalAnwender, G.ZPalAnwender, CLIFES_GLOBALS.ZELLENFARBEN);
 				Zellen_d_Array_Index(ref G.Zellen_d, 0);
 				G.Ausgabezwang = true;
@@ -431,6 +429,81 @@ namespace CLS
 			}
 
 			Farbtoene_ableiten(Pal);
+		}
+
+
+		/// <summary>
+		/// The shades of every palette from its base colours and the step widths.
+		/// </summary>
+		public void Paletten_ableiten()
+		{
+			CLIFES_GLOBALS G = CLSGlobals;
+
+			foreach (Color[] Pal in new Color[][] { G.ZPalHgrhellgrau, G.ZPalHgrschwarz, G.ZPalHgrweiss, G.ZPalHgrgruen, G.ZPalAnwender,
+													G.ZSPal1, G.ZSPal2, G.ZSPal3, G.ZSPal4 })
+			{
+				Farbtoene_ableiten(Pal);
+			}
+		}
+
+
+		/// <summary>
+		/// Saves the user palette as a RIFF palette file: "RIFF", size, "PAL ", a "data" chunk with
+		/// version 0x300, the count and R, G, B, 0 of each slot in order.
+		/// </summary>
+		public void Palette_speichern(string Datei)
+		{
+			using (System.IO.BinaryWriter Bw = new System.IO.BinaryWriter(System.IO.File.Create(Datei)))
+			{
+				Bw.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+				Bw.Write(4 + 8 + 4 + 4 * CLIFES_GLOBALS.ZELLENFARBEN);
+				Bw.Write(System.Text.Encoding.ASCII.GetBytes("PAL data"));
+				Bw.Write(4 + 4 * CLIFES_GLOBALS.ZELLENFARBEN);
+				Bw.Write((short)0x300);
+				Bw.Write((short)CLIFES_GLOBALS.ZELLENFARBEN);
+
+				foreach (Color Farbe in CLSGlobals.ZPalAnwender)
+				{
+					Bw.Write(new byte[] { Farbe.R, Farbe.G, Farbe.B, 0 });
+				}
+			}
+
+			Palettendatei(Datei);
+		}
+
+
+		/// <summary>
+		/// Loads a RIFF palette file into the user palette and selects it; a file that is no such
+		/// palette changes nothing and gives false.
+		/// </summary>
+		public bool Palette_laden(string Datei)
+		{
+			byte[] D = System.IO.File.ReadAllBytes(Datei);
+			int Anzahl = D.Length < 24 ? 0 : BitConverter.ToInt16(D, 22);
+
+			if (D.Length < 24 || System.Text.Encoding.ASCII.GetString(D, 0, 4) != "RIFF" || System.Text.Encoding.ASCII.GetString(D, 8, 8) != "PAL data"
+				|| BitConverter.ToInt16(D, 20) != 0x300 || Anzahl < 1 || Anzahl > CLIFES_GLOBALS.ZELLENFARBEN || D.Length < 24 + 4 * Anzahl)
+			{
+				return false;
+			}
+
+			for (int i = 0; i < Anzahl; i++)
+			{
+				CLSGlobals.ZPalAnwender[i] = Color.FromArgb(D[24 + 4 * i], D[25 + 4 * i], D[26 + 4 * i]);
+			}
+
+			CLSGlobals.Hintergrund = CLIFES_GLOBALS.IDD_SELBSTDEFINIERT;
+			CLSGlobals.Ausgabezwang = true;
+			Palettendatei(Datei);
+			return true;
+		}
+
+
+		private void Palettendatei(string Datei)
+		{
+			CLSGlobals.Pal_Dateiname.Remove(0, CLSGlobals.Pal_Dateiname.Length).Append(Datei);
+			CLSGlobals.Pal_Dateititel.Remove(0, CLSGlobals.Pal_Dateititel.Length).Append(Datei);
+			CLSGlobals.Pal_Dateititel.Replace(CLSGlobals.ProgOrdnerpfad, "");
 		}
 
 
