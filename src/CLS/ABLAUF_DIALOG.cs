@@ -153,7 +153,7 @@ namespace CLS
 		/// <summary>
 		/// Shows the current values; the Gestalten page is disabled in the test version.
 		/// </summary>
-		private void Anzeigen()
+		protected override void Anzeigen()
 		{
 			Anzeige = true;
 
@@ -198,13 +198,6 @@ namespace CLS
 			}
 
 			Anzeige = false;
-		}
-
-
-		public override void LoadHandler(object obj, EventArgs ea)
-		{
-			base.LoadHandler(obj, ea);
-			Anzeigen();
 		}
 
 

@@ -115,7 +115,8 @@ namespace CLS
 					Gen0_nachfragen();
 				}
 
-				Thread.Sleep(Math.Max(10, CLSGlobals.Mindestzeit * 10 - (Environment.TickCount - Start)));
+				int Rest = CLSGlobals.Aktion == 4 && !CLSGlobals.Ende ? CLSGlobals.Mindestzeit * 10 - (Environment.TickCount - Start) : 0;
+				Thread.Sleep(Math.Max(10, Rest));
 			}
 		}
 

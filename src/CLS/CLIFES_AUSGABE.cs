@@ -25,6 +25,10 @@ namespace CLS
 
 			if (Bild == null || Bild.Size != C)
 			{
+				if (Bild != null)
+				{
+					Bild.Dispose();
+				}
 				Bild = new Bitmap(C.Width, C.Height);
 			}
 

@@ -67,7 +67,6 @@ namespace CLS
 				{
 					CLSGlobals.ColorLIFESound.ThreadSynchroEnde();
 				}
-				LoadHandler(null, EventArgs.Empty);
 				Close();
 			};
 			HilfeKnopf.Click += delegate
@@ -86,9 +85,15 @@ namespace CLS
 
 
 		/// <summary>
+		/// Shows the current values on the pages.
+		/// </summary>
+		protected abstract void Anzeigen();
+
+
+		/// <summary>
 		/// Sets every text in the current language and shows the current values.
 		/// </summary>
-		public virtual void LoadHandler(object obj, EventArgs ea)
+		public void LoadHandler(object obj, EventArgs ea)
 		{
 			int L = BGlobals.User_Language - 1;
 
@@ -115,6 +120,8 @@ namespace CLS
 
 				Tipps.SetToolTip(B.Key, B.Value.Key[L, B.Value.Value, 1]);
 			}
+
+			Anzeigen();
 		}
 
 

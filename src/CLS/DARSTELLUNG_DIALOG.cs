@@ -399,7 +399,7 @@ namespace CLS
 		/// <summary>
 		/// Shows the current values of all pages.
 		/// </summary>
-		private void Anzeigen()
+		protected override void Anzeigen()
 		{
 			Anzeige = true;
 			Grafik_Init(true, false);
@@ -415,13 +415,6 @@ namespace CLS
 			Farbmischung.Enabled = !BGlobals.TESTVERSION;
 			Palette_anzeigen();
 			Anzeige = false;
-		}
-
-
-		public override void LoadHandler(object obj, EventArgs ea)
-		{
-			base.LoadHandler(obj, ea);
-			Anzeigen();
 		}
 
 
