@@ -47,8 +47,10 @@ namespace CLS
 					{
 						if (Alter[x, y] == 0)
 						{
+							continue;
 						}
-						else if (Pixelweise)
+
+						if (Pixelweise)
 						{
 							CLifeS_ZELLAUSG.Zellpixel(Pixel, x, y);
 						}
