@@ -1,12 +1,11 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace CLS
 {
 	/// <summary>
-	/// The engine of Color LIFE Sound. Its roles (memory, computing, input, output, one cell) stand
+	/// The engine of the program. Its roles (memory, computing, input, output, one cell) stand
 	/// in the partial files CLIFES_*.cs and are called through the fields of the same names.
 	/// </summary>
 	[CLSCompliant(true)]
@@ -116,7 +115,10 @@ namespace CLS
 				}
 
 				int Rest = CLSGlobals.Aktion == 4 && !CLSGlobals.Ende ? CLSGlobals.Mindestzeit * 10 - (Environment.TickCount - Start) : 0;
-				Thread.Sleep(Math.Max(10, Rest));
+				if (CLS.ThreadWarten(Math.Max(10, Rest)))
+				{
+					break;
+				}
 			}
 		}
 

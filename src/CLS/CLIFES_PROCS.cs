@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace CLS
 {
 	/// <summary>
-	/// Procedures of Color LIFE Sound that the main window, the engine and the dialogs share.
+	/// Procedures of the program that the main window, the engine and the dialogs share.
 	/// </summary>
 	[CLSCompliant(true)]
 	public class CLIFES_PROCS

@@ -1,4 +1,4 @@
-// CLIFES_TEXTE.cs: program texts of Color LIFE Sound in six languages
+// CLIFES_TEXTE.cs: the program's texts in six languages
 
 
 namespace CLS

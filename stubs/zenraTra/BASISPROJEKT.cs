@@ -14,6 +14,8 @@ namespace zenraTra
 		public BASIS_GLOBALS BGlobals;
 
 		private readonly object ThreadSperre = new object();
+		private readonly ManualResetEvent Programmende = new ManualResetEvent(false);
+		private Thread ProgrammThread;
 		private static readonly string[] Sprachkuerzel = { "de", "en", "es", "pt", "it", "fr" };
 
 		public BASISPROJEKT(string[] Passwoerter, bool Mehrfachlizenz)
@@ -78,7 +80,7 @@ namespace zenraTra
 		protected override void OnShown(EventArgs ea)
 		{
 			base.OnShown(ea);
-			Thread ProgrammThread = new Thread(new ThreadStart(Programm));
+			ProgrammThread = new Thread(new ThreadStart(Programm));
 			ProgrammThread.IsBackground = true;
 			ProgrammThread.Start();
 		}
@@ -94,7 +96,22 @@ namespace zenraTra
 			{
 				ThreadSynchroEnde();
 			}
+
+			// The worker ends at its next wait; the calls it makes to this thread meanwhile go through.
+			Programmende.Set();
+			while (ProgrammThread != null && !ProgrammThread.Join(10))
+			{
+				Application.DoEvents();
+			}
 			base.OnFormClosing(fcea);
+		}
+
+		/// <summary>
+		/// The worker's wait between two steps; true, at once, when the window closes.
+		/// </summary>
+		public bool ThreadWarten(int Millisekunden)
+		{
+			return Programmende.WaitOne(Millisekunden);
 		}
 
 		protected override void OnResize(EventArgs ea)
