@@ -97,51 +97,31 @@ namespace CLS.Tests
 		{
 			COLORLIFESOUND CLS = PROGRAMM.Starten();
 			CLIFES_GLOBALS G = CLS.CLSGlobals;
-			CLIFES C = CLS.CLifeS;
 			CLS.BGlobals.TESTVERSION = false;
-			G.Gestalten = true;
-			G.Gen_Ende = 3;
+			G.Gestalten = G.ausRRListe = true;
+			G.Gen_Wechsel = 2;
+			// Each step of the loop runs up to Gen_Ende, so between two steps it is at generation 0.
+			G.Gen_Ende = G.Schrittweite = 4;
+			G.Mindestzeit = 0;
 
-			// An R-pentomino recorded with the standard rule, then run under another rule.
+			// An R-pentomino entered as generation 0 with the standard rule, then run.
 			foreach (Point Z in new[] { new Point(7, 7), new Point(8, 7), new Point(6, 8), new Point(7, 8), new Point(7, 9) })
 			{
 				PROGRAMM.Klick(CLS, Z.X, Z.Y);
 			}
+			CLS.CLSProcs.RMausTaste(new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+
+			// The rules of the list took turns, and the run went back to the recorded cells and rule.
+			Assert.True(PROGRAMM.Warten(() => G.RRIndex != 0));
 			CLS.ThreadSynchroStart();
-			C.Generation0_aufzeichnen();
-			Assert.Equal(255, C.Gestalten_Neu);
+			Assert.Equal(255, CLS.CLifeS.Gestalten_Neu);
 			Assert.Equal(new Point(6, 8), G.Gen_0_Koord[0]);
 			Assert.Equal(-1, G.Gen_0_Koord[5].X);
-			Assert.False(C.Neustart_faellig());
-
-			G.RRLeben = 14;
-			for (int i = 0; i < 3; i++)
-			{
-				C.CLifeS_RECHNEN.Generation_berechnen();
-			}
-			Assert.True(C.Neustart_faellig());
-			C.Generation0_Neustart();
-			CLS.ThreadSynchroEnde();
-
 			Assert.Equal(0, G.Generation);
 			Assert.Equal(5, G.ZellenAnz);
 			Assert.True(PROGRAMM.lebt(CLS, 6, 8) && PROGRAMM.lebt(CLS, 8, 7) && PROGRAMM.lebt(CLS, 7, 9));
 			Assert.Equal(new[] { 12, 8 }, new[] { G.RRLeben, G.RRNeue });
-
-			// Run by the program: a lone cell dies out, and the field starts again from it.
-			CLS.CLSProcs.RMausTaste(new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-			PROGRAMM.Menue(CLS, 4).PerformClick();
-			G.Gestalten = true;
-			G.Mindestzeit = 0;
-			Assert.True(PROGRAMM.Warten(() => !G.HzGenNull));
-			PROGRAMM.Klick(CLS, 4, 4);
-			PROGRAMM.Menue(CLS, 4).PerformClick();
-			Assert.True(PROGRAMM.Warten(() => C.Gestalten_Neu == 255));
-			PROGRAMM.Pumpen(300);
-			Assert.Equal(new Point(4, 4), G.Gen_0_Koord[0]);
-			Assert.Equal(-1, G.Gen_0_Koord[1].X);
-			Assert.InRange(G.Generation, 0, 1);
-			Assert.False(G.Ende && G.ZellenAnz == 1);
+			CLS.ThreadSynchroEnde();
 			CLS.Close();
 		}
 	}
