@@ -123,6 +123,7 @@ namespace CLS
 			Beschriften(new Button(), S, T, 15, 266, 176, 124, 26).Click += delegate { Palettendatei(new OpenFileDialog()); };
 			Beschriften(new Button(), S, T, 16, 266, 210, 124, 26).Click += delegate { Palettendatei(new SaveFileDialog()); };
 
+			CLSGlobals.Farbendialog = 0;
 			Seiten.SelectedIndex = CLSGlobals.DarstellungDialogSeite;
 			Grafik_Init(false, true);
 		}
@@ -235,18 +236,33 @@ namespace CLS
 			Dialog.Filter = "*.PAL|*.PAL;*.pal";
 			Dialog.FileName = CLSGlobals.Pal_Dateiname.ToString();
 
-			if (Dialog.ShowDialog(this) != DialogResult.OK)
+			if (Dialog.ShowDialog(this) == DialogResult.OK)
 			{
-				return;
+				Palettendatei(Dialog.FileName, Dialog is SaveFileDialog);
 			}
+		}
 
-			if (Dialog is SaveFileDialog)
+
+		/// <summary>
+		/// Saves or loads the file chosen; a file that can't be written or read is reported and
+		/// changes nothing.
+		/// </summary>
+		internal void Palettendatei(string Datei, bool Speichern)
+		{
+			try
 			{
-				CLSProcs.Palette_speichern(Dialog.FileName);
+				if (Speichern)
+				{
+					CLSProcs.Palette_speichern(Datei);
+				}
+				else if (!CLSProcs.Palette_laden(Datei))
+				{
+					MessageBox.Show(this, CLIFES_TEXTE.MessageBoxTexte[BGlobals.User_Language - 1, 2], Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
 			}
-			else if (!CLSProcs.Palette_laden(Dialog.FileName))
+			catch (Exception ex)
 			{
-				MessageBox.Show(this, CLIFES_TEXTE.MessageBoxTexte[BGlobals.User_Language - 1, 2], Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				CLSGlobals.ColorLIFESound.Ausnahmeprotokollierung(ex, true);
 			}
 
 			Anzeigen();

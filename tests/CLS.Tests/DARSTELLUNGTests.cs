@@ -126,6 +126,13 @@ namespace CLS.Tests
 			((Button)D.CancelButton).PerformClick();
 			Assert.Equal(Vorher.Select(F => F.ToArgb()), G.ZPalAnwender.Select(F => F.ToArgb()));
 			Assert.Same(G.ZPalHgrhellgrau, G.ZellenPal);
+
+			// Opened again, the RGB group edits the step widths.
+			PROGRAMM.Menue(CLS, 7).PerformClick();
+			D = CLS.Darstellung_Dialog;
+			Assert.Contains(PROGRAMM.Kontrollen<GroupBox>(D), K => K.Text == T.PaletteDlg_Texte[1, 0, 0]);
+			PROGRAMM.Kontrollen<NumericUpDown>(D)[2].Value = 7;
+			Assert.Equal(7, G.Farbschrw_rot);
 			CLS.Close();
 		}
 
@@ -153,6 +160,26 @@ namespace CLS.Tests
 			File.WriteAllText(Text, "RIFF but no palette, just some words of text in a file");
 			G.ZPalAnwender[3] = Color.FromArgb(1, 2, 3);
 			Assert.False(CLS.CLSProcs.Palette_laden(Text));
+			Assert.Equal(Color.FromArgb(1, 2, 3), G.ZPalAnwender[3]);
+			Assert.Equal(Datei, G.Pal_Dateiname.ToString());
+
+			// Saving into a folder that does not exist shows the error and changes nothing.
+			string Meldung = null;
+			Timer Schliessen = new Timer();
+			Schliessen.Tick += delegate
+			{
+				Form F = Application.OpenForms.Cast<Form>().FirstOrDefault(K => K.Modal);
+				if (F != null)
+				{
+					Meldung = F.Text;
+					F.Close();
+				}
+			};
+			Schliessen.Start();
+			PROGRAMM.Menue(CLS, 7).PerformClick();
+			CLS.Darstellung_Dialog.Palettendatei(Path.Combine(G.ProgOrdnerpfad, "fehlt", "Test.PAL"), true);
+			Assert.True(PROGRAMM.Warten(() => Meldung != null));
+			Schliessen.Stop();
 			Assert.Equal(Color.FromArgb(1, 2, 3), G.ZPalAnwender[3]);
 			Assert.Equal(Datei, G.Pal_Dateiname.ToString());
 			CLS.Close();
