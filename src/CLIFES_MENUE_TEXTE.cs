@@ -72,7 +72,7 @@ CLS
 	CLifeSMenueTexte[2,5,0] = "&Representación...";
 	CLifeSMenueTexte[2,5,1] = "abre el diálogo-ventana a la representación de las generaciones";
 	CLifeSMenueTexte[2,6,0] = "-";
-	CLifeSMenueTexte[2,7,0] = "&Extremo !";
+	CLifeSMenueTexte[2,7,0] = "E&xtremo !";
 	CLifeSMenueTexte[2,7,1] = "termina el Color LIFE";
   //
   // Portuguese

@@ -133,8 +133,16 @@ namespace CLS
 			}
 			catch
 			{
-				// If the file cannot be opened, no setting is changed and no message is shown; the
-				// path is still returned.
+				// If the file cannot be opened, no setting is changed and the path is still
+				// returned; only a failed save is reported.
+				if (Aktion == 2)
+				{
+					MessageBox.Show(zenraTra.BASIS_TEXTE.MessageBoxTexte[BGlobals.User_Language-1, 3],
+						zenraTra.BASIS_TEXTE.BasisTexte[BGlobals.User_Language-1, 0],
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Exclamation,
+						MessageBoxDefaultButton.Button1 );
+				}
 				return Pfad;
 			}
 			
@@ -169,6 +177,7 @@ namespace CLS
 					// the conditional write below.
 					if(CLSGlobals.Gestalten)
 					{
+						CLSGlobals.Gen_Dateiname.Remove(0, CLSGlobals.Gen_Dateiname.Length);
 						CLSGlobals.Gen_Dateiname.Insert(0, Dr.ReadString());
 						CLSGlobals.Gen0_RRLeben = Dr.ReadInt32();
 						CLSGlobals.Gen0_RRNeue = Dr.ReadInt32();
@@ -211,6 +220,7 @@ namespace CLS
 						CLSGlobals.ZPalAnwender[i] = Color.FromArgb(Dr.ReadInt32());
 					}
 
+					CLSGlobals.Pal_Dateiname.Remove(0, CLSGlobals.Pal_Dateiname.Length);
 					CLSGlobals.Pal_Dateiname.Insert(0, Dr.ReadString());
 					// A stored file name of length 0 or 1 is treated as no palette file.
 					if (CLSGlobals.Pal_Dateiname.Length <= 1)
@@ -218,6 +228,7 @@ namespace CLS
 						CLSGlobals.Pal_Dateiname.Remove(0, CLSGlobals.Pal_Dateiname.Length);
 					}
 
+					CLSGlobals.Pal_Dateititel.Remove(0, CLSGlobals.Pal_Dateititel.Length);
 					CLSGlobals.Pal_Dateititel.Insert(0, CLSGlobals.Pal_Dateiname.ToString());
 					// The title is the palette path with the program folder removed, which leaves
 					// it relative to that folder.

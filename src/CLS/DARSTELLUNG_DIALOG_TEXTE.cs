@@ -247,8 +247,9 @@ namespace CLS
             GrafikDlg_Texte[1, 11, 1] = "chooses white as background-color with a to this\nharmonizing color-palette for the cells.";
             GrafikDlg_Texte[1, 12, 0] = "&green";
             GrafikDlg_Texte[1, 12, 1] = "chooses green as background-color with a to this\nharmonizing color-palette for the cells.";
-            // The mnemonic is on 'r' because 'b' is already taken by "&black" in this group.
-            GrafikDlg_Texte[1, 13, 0] = "b&rightly-gray";
+            // The mnemonic is on 'i' because 'b' and 'r' are already taken by "&black" and "&red" in
+            // this group.
+            GrafikDlg_Texte[1, 13, 0] = "br&ightly-gray";
             GrafikDlg_Texte[1, 13, 1] = "chooses brightly-gray as background-color with a to this\nharmonizing color-palette for the cells.";
             GrafikDlg_Texte[1, 14, 0] = "&black";
             GrafikDlg_Texte[1, 14, 1] = "chooses black as background-color with a to this\nharmonizing color-palette for the cells.";
@@ -884,9 +885,7 @@ namespace CLS
             PaletteDlg_Texte[4, 5, 2] = "";
             PaletteDlg_Texte[4, 6, 0] = "&Base colori...";
             PaletteDlg_Texte[4, 6, 1] = "la colore-valore del primo base-colore può\nessere cambiata nel RGB compilare-controllo.\nCon un l'attività, 'RGB ampiezza aumento'\ncambi a 'Colore valore di base 1'. (-> ?-Aiuto)";
-            // The "n\n" after "entrati." leaves a literal 'n' before one line break, where the
-            // other languages have two line breaks at this point.
-            PaletteDlg_Texte[4, 6, 2] = "Se il cursore di topo è pigiato su un campo di colore, gli ulteriori colori di base possono essere entrati.n\nSe il checkbox di dialogo di Colore è marcato, inoltre il dialogo di colore di Windows è aperto alla selezione comoda dei base-colori della tavolozza.";
+            PaletteDlg_Texte[4, 6, 2] = "Se il cursore di topo è pigiato su un campo di colore, gli ulteriori colori di base possono essere entrati.\n\nSe il checkbox di dialogo di Colore è marcato, inoltre il dialogo di colore di Windows è aperto alla selezione comoda dei base-colori della tavolozza.";
             PaletteDlg_Texte[4, 7, 0] = "solo il &primo";
             PaletteDlg_Texte[4, 7, 1] = "se marchio, solamente il primo base-colore è\nconsultato per l'investigazione delle ombre\ndella tavolozza stesso-definita. (-> ?-Aiuto)";
             PaletteDlg_Texte[4, 7, 2] = "Col presente, una colore-ritratto molle è generata con transizioni miti alla rappresentazione delle generazioni.";

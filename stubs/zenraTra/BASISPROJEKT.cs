@@ -174,7 +174,7 @@ namespace zenraTra
 						Bw.Write(BGlobals.Help_Language);
 					}
 				}
-				catch (IOException ex)
+				catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 				{
 					Ausnahmeprotokollierung(ex, false);
 				}

@@ -18,6 +18,11 @@ namespace CLS.Tests
 			CLS.CLSGlobals.RRIndex = 2;
 			CLS.CLSGlobals.Farbanzahl = 32;
 			CLS.CLSGlobals.ZPalAnwender[3] = Color.FromArgb(255, 1, 2, 3);
+			string Palette = Path.Combine(CLS.CLSGlobals.ProgOrdnerpfad, "Test.PAL");
+			CLS.CLSGlobals.Pal_Dateiname.Append(Palette);
+			CLS.BGlobals.TESTVERSION = false;
+			CLS.CLSGlobals.Gestalten = true;
+			CLS.CLSGlobals.Gen_Dateiname.Append("Muster");
 			CLS.Close();
 			Assert.True(File.Exists(PROGRAMM.Datei));
 
@@ -33,6 +38,14 @@ namespace CLS.Tests
 			Assert.Equal(2, CLS.CLSGlobals.RRIndex);
 			Assert.Equal(0x0E, CLS.CLSGlobals.RRLeben);
 			Assert.Equal(0x08, CLS.CLSGlobals.RRNeue);
+
+			// Reading the settings again replaces the stored names.
+			CLS.ThreadSynchroStart();
+			CLS.Programm_Init(1, "");
+			CLS.ThreadSynchroEnde();
+			Assert.Equal("Muster", CLS.CLSGlobals.Gen_Dateiname.ToString());
+			Assert.Equal(Palette, CLS.CLSGlobals.Pal_Dateiname.ToString());
+			Assert.Equal("/Test.PAL", CLS.CLSGlobals.Pal_Dateititel.ToString());
 			CLS.Close();
 		}
 
