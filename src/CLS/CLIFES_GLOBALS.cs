@@ -511,7 +511,6 @@ namespace CLS
 		public System.Drawing.Color[] ZSPal2 = new System.Drawing.Color[ZELLENFARBEN];
 		public System.Drawing.Color[] ZSPal3 = new System.Drawing.Color[ZELLENFARBEN];
 		public System.Drawing.Color[] ZSPal4 = new System.Drawing.Color[ZELLENFARBEN];
-		private System.Drawing.Color SPuffer = System.Drawing.Color.Empty;
 
 		/// <summary>
 		/// Placeholder of length 1 until the Hintergrund property is set in the constructor, which
@@ -626,11 +625,8 @@ namespace CLS
             Schrittweite = AbbrSchrittweite = 1;
 
 
-            // The value of ZELLEN_D_MAX (30) is used here as a number of generations, not as a
-            // cell size.
-            Gen_Wechsel = ZELLEN_D_MAX;
-            // IDH_GRUNDFARBENDIALOG is used here only for its value, 300.
-            Gen_Ende = IDH_GRUNDFARBENDIALOG;
+            Gen_Wechsel = 30;
+            Gen_Ende = 300;
 
             Schrw_Leben = 2;
             Schrw_Neue = 2;
@@ -647,9 +643,8 @@ namespace CLS
 
             Dezimaler_Z_d = false;
 
-            // MAXRRINDEX (24) is used here as an index into Z_D_EINF, which selects size 16. It is
-            // not an RR index.
-            Z_d_Einf_Index = MAXRRINDEX;
+            // Index 24 in Z_D_EINF is size 16.
+            Z_d_Einf_Index = 24;
             Zellen_d = Z_D_EINF[Z_d_Einf_Index];
 
             // Index 47 in Z_D_DEZI is size 12.
@@ -668,8 +663,7 @@ namespace CLS
             Hintergrund = IDD_HELLGRAU;
 
             Farbmodus = IDD_ZELLENALTER;
-            // 256 / 16 gives 16 colours.
-            Farbanzahl = FARBANZAHLMAX / 16;
+            Farbanzahl = 16;
             eine_Grundfarbe = false;
             Grundfarben_fortlaufend = false;
             Farbschrw_rot = FARBSCHRWANF;
@@ -684,17 +678,16 @@ namespace CLS
 
             FensterGr.X = FensterGr.Y = 0;
 
-            // Sets both coordinates to ZD_LINIENFORM_MIN + 1, which is 3.
-            MatrAusgNp.X = MatrAusgNp.Y = (ZD_LINIENFORM_MIN + 1);
+            MatrAusgNp.X = MatrAusgNp.Y = 3;
             TextAnf.X = TextAnf.Y = 0;
 
             Aktion = 4;
 
             this.Gen_0_Koord[0].X = this.Gen_0_Koord[0].Y = -1;
 
-            // 0 * ZELLFARBANF is index 0, the background slot. Slots 1 and 2 are black and white
+            // Index 0 is the background slot. Slots 1 and 2 are black and white
             // in every palette, and the cell colours start at slot 3.
-            this.ZPalHgrhellgrau[0 * ZELLFARBANF] = System.Drawing.Color.FromArgb(191, 191, 191);
+            this.ZPalHgrhellgrau[0] = System.Drawing.Color.FromArgb(191, 191, 191);
             this.ZPalHgrhellgrau[1] = System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZPalHgrhellgrau[2] = System.Drawing.Color.FromArgb(255, 255, 255);
             this.ZPalHgrhellgrau[3] = System.Drawing.Color.FromArgb(0, 255, 255);
@@ -714,7 +707,7 @@ namespace CLS
             this.ZPalHgrhellgrau[227] = System.Drawing.Color.FromArgb(191, 191, 255);
             this.ZPalHgrhellgrau[243] = System.Drawing.Color.FromArgb(255, 255, 255);
 
-            this.ZPalHgrschwarz[0 * ZELLFARBANF] = System.Drawing.Color.FromArgb(0, 0, 0);
+            this.ZPalHgrschwarz[0] = System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZPalHgrschwarz[1] = System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZPalHgrschwarz[2] = System.Drawing.Color.FromArgb(255, 255, 255);
             this.ZPalHgrschwarz[3] = System.Drawing.Color.FromArgb(255, 255, 255);
@@ -754,7 +747,7 @@ namespace CLS
             this.ZPalHgrweiss[227] = System.Drawing.Color.FromArgb(0, 127, 0);
             this.ZPalHgrweiss[243] = System.Drawing.Color.FromArgb(0, 0, 0);
 
-            this.ZPalHgrgruen[0 * ZELLFARBANF] = System.Drawing.Color.FromArgb(0, 63, 63);
+            this.ZPalHgrgruen[0] = System.Drawing.Color.FromArgb(0, 63, 63);
             this.ZPalHgrgruen[1] = System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZPalHgrgruen[2] = System.Drawing.Color.FromArgb(255, 255, 255);
             this.ZPalHgrgruen[3] = System.Drawing.Color.FromArgb(255, 0, 255);
@@ -774,7 +767,7 @@ namespace CLS
             this.ZPalHgrgruen[227] = System.Drawing.Color.FromArgb(191, 191, 191);
             this.ZPalHgrgruen[243] = System.Drawing.Color.FromArgb(0, 0, 0);
 
-            this.ZPalAnwender[0 * ZELLFARBANF]  =  System.Drawing.Color.FromArgb(63, 0, 127);
+            this.ZPalAnwender[0]  =  System.Drawing.Color.FromArgb(63, 0, 127);
             this.ZPalAnwender[1]  =  System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZPalAnwender[2]  =  System.Drawing.Color.FromArgb(255, 255, 255);
             this.ZPalAnwender[3]  =  System.Drawing.Color.FromArgb(255, 255, 255);
@@ -794,7 +787,7 @@ namespace CLS
             this.ZPalAnwender[227] = System.Drawing.Color.FromArgb(191, 0, 63);
             this.ZPalAnwender[243] = System.Drawing.Color.FromArgb(127, 127, 0);
 
-            this.ZSPal1[0 * ZELLFARBANF]   =  System.Drawing.Color.FromArgb(0, 0, 128);
+            this.ZSPal1[0]   =  System.Drawing.Color.FromArgb(0, 0, 128);
             this.ZSPal1[1]   =  System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZSPal1[2]   =  System.Drawing.Color.FromArgb(255, 255, 255);
             this.ZSPal1[3]   = System.Drawing.Color.FromArgb(205, 118, 114);
@@ -854,7 +847,7 @@ namespace CLS
             this.ZSPal3[227] = System.Drawing.Color.FromArgb(195, 143, 17);
             this.ZSPal3[243] = System.Drawing.Color.FromArgb(180, 207, 255);
 
-            this.ZSPal4[0 * ZELLFARBANF] = System.Drawing.Color.FromArgb(128, 64, 0);
+            this.ZSPal4[0] = System.Drawing.Color.FromArgb(128, 64, 0);
             this.ZSPal4[1] = System.Drawing.Color.FromArgb(0, 0, 0);
             this.ZSPal4[2] = System.Drawing.Color.FromArgb(255, 255, 255);
             this.ZSPal4[3] = System.Drawing.Color.FromArgb(0, 255, 255);
@@ -874,12 +867,10 @@ namespace CLS
             this.ZSPal4[227] = System.Drawing.Color.FromArgb(192, 168, 0);
             this.ZSPal4[243] = System.Drawing.Color.FromArgb(64, 72, 96);
 
-            // Slot 15 is written as ZUSATZGROESSE and slot 17 as FARBSCHRWMAX. Only their values
-            // (15 and 17) are used here; the constant names have no bearing on RRAdr.
             RRAdr[0] = RR1; RRAdr[1] = RR2; RRAdr[2] = RR3; RRAdr[3] = RR4; RRAdr[4] = RR5; RRAdr[5] = RR6;
             RRAdr[6] = RR7; RRAdr[7] = RR8; RRAdr[8] = RR9; RRAdr[9] = RR10; RRAdr[10] = RR11; RRAdr[11] = RR12;
-            RRAdr[12] = RR13; RRAdr[13] = RR14; RRAdr[14] = RR15; RRAdr[ZUSATZGROESSE] = RR16; RRAdr[16] = RR17;
-            RRAdr[FARBSCHRWMAX] = RR18; RRAdr[18] = RR19;    RRAdr[19]  = RR20;    RRAdr[20]  = RR21;
+            RRAdr[12] = RR13; RRAdr[13] = RR14; RRAdr[14] = RR15; RRAdr[15] = RR16; RRAdr[16] = RR17;
+            RRAdr[17] = RR18; RRAdr[18] = RR19;    RRAdr[19]  = RR20;    RRAdr[20]  = RR21;
             RRAdr[21] = RR22;    RRAdr[22]  = RR23;    RRAdr[23]  = RR24;    RRAdr[MAXRRINDEX] = RR25;
 
             // Fills the abbreviated copies with separate strings, not shared builders, so they

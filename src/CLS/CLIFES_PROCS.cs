@@ -137,13 +137,13 @@ namespace CLS
 
 			G.Mindestzeit = Bereich(G.Mindestzeit, 0, CLIFES_GLOBALS.RRDLG_UD_MAX, 5);
 			G.Schrittweite = Bereich(G.Schrittweite, 1, CLIFES_GLOBALS.RRDLG_UD_MAX, 1);
-			G.Gen_Wechsel = Bereich(G.Gen_Wechsel, 1, CLIFES_GLOBALS.GESTDLG_UD_MAX, CLIFES_GLOBALS.ZELLEN_D_MAX);
-			G.Gen_Ende = Bereich(G.Gen_Ende, 1, CLIFES_GLOBALS.GESTDLG_UD_MAX, CLIFES_GLOBALS.IDH_GRUNDFARBENDIALOG);
+			G.Gen_Wechsel = Bereich(G.Gen_Wechsel, 1, CLIFES_GLOBALS.GESTDLG_UD_MAX, 30);
+			G.Gen_Ende = Bereich(G.Gen_Ende, 1, CLIFES_GLOBALS.GESTDLG_UD_MAX, 300);
 			G.Schrw_Leben = Bereich(G.Schrw_Leben, 0, CLIFES_GLOBALS.SCHRW_LEBEN_MAX, 2);
 			G.Schrw_Neue = Bereich(G.Schrw_Neue, 0, CLIFES_GLOBALS.SCHRW_NEUE_MAX, 2);
 			G.Gen0_RRLeben = Bereich(G.Gen0_RRLeben, 0, 511, 12);
 			G.Gen0_RRNeue = Bereich(G.Gen0_RRNeue, 0, 511, 8);
-			G.Farbanzahl = Bereich(G.Farbanzahl, 1, CLIFES_GLOBALS.FARBANZAHLMAX, CLIFES_GLOBALS.FARBANZAHLMAX / 16);
+			G.Farbanzahl = Bereich(G.Farbanzahl, 1, CLIFES_GLOBALS.FARBANZAHLMAX, 16);
 			G.Farbwechsel = Bereich(G.Farbwechsel, CLIFES_GLOBALS.FARBWECHSELANF, CLIFES_GLOBALS.FARBWECHSELMAX, CLIFES_GLOBALS.FARBWECHSELANF);
 			G.Farbmischung = Bereich(G.Farbmischung, 0, 1, 0);
 			G.Farbschrw_rot = Bereich(G.Farbschrw_rot, -CLIFES_GLOBALS.FARBSCHRWMAX, CLIFES_GLOBALS.FARBSCHRWMAX, CLIFES_GLOBALS.FARBSCHRWANF);
