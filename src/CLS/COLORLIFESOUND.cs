@@ -187,15 +187,15 @@ namespace CLS
 						int i = 0;
 
 						// The coordinate list ends with the first entry whose X is -1, that entry
-						// included, or after 100 entries. The save loop uses the same rule, so
-						// both sides stay in step.
+						// included, or after GEN_0_KOORDMAX entries. The save loop uses the same
+						// rule, so both sides stay in step.
 						do
 						{
 							CLSGlobals.Gen_0_Koord[i].X = Dr.ReadInt32();
 							CLSGlobals.Gen_0_Koord[i].Y = Dr.ReadInt32();
 							i++;
 						}
-						while(CLSGlobals.Gen_0_Koord[i-1].X != -1 && i < 100);
+						while(CLSGlobals.Gen_0_Koord[i-1].X != -1 && i < CLIFES_GLOBALS.GEN_0_KOORDMAX);
 
 						// 255 marks that a stored start pattern was loaded.
 						CLifeS.Gestalten_Neu = 255;
@@ -213,9 +213,9 @@ namespace CLS
 					CLSGlobals.Farbschrw_gruen = Dr.ReadInt32();
 					CLSGlobals.Farbschrw_blau = Dr.ReadInt32();
 
-					// Exactly 259 user palette entries (0 to 258) are stored, each as one ARGB
+					// All ZELLENFARBEN (259) user palette entries are stored, each as one ARGB
 					// Int32.
-					for(int  i = 0; i <= 258; i++)
+					for(int i = 0; i < CLIFES_GLOBALS.ZELLENFARBEN; i++)
 					{
 						CLSGlobals.ZPalAnwender[i] = Color.FromArgb(Dr.ReadInt32());
 					}
@@ -290,7 +290,7 @@ namespace CLS
 							Dw.Write(CLSGlobals.Gen_0_Koord[i].Y);
 							i++;
 						}
-						while(CLSGlobals.Gen_0_Koord[i-1].X != -1 && i < 100);
+						while(CLSGlobals.Gen_0_Koord[i-1].X != -1 && i < CLIFES_GLOBALS.GEN_0_KOORDMAX);
 
 					}
 
@@ -308,7 +308,7 @@ namespace CLS
 					Dw.Write(CLSGlobals.Farbschrw_gruen);
 					Dw.Write(CLSGlobals.Farbschrw_blau);
 
-					for(int i = 0; i <= 258; i++)
+					for(int i = 0; i < CLIFES_GLOBALS.ZELLENFARBEN; i++)
 					{
 						Dw.Write(CLSGlobals.ZPalAnwender[i].ToArgb());
 					}
@@ -391,7 +391,7 @@ namespace CLS
 				if (InvokeRequired)
 				{
 					ErzeugeFormMenuesDelegate EFMd = new ErzeugeFormMenuesDelegate(ErzeugeFormMenues);
-					IAsyncResult iar = BeginInvoke(EFMd, new object[] {BasisHauptMenue, BasisKontextMenue, User_Language});
+					BeginInvoke(EFMd, new object[] {BasisHauptMenue, BasisKontextMenue, User_Language});
 
 					return;
 				}
@@ -402,8 +402,7 @@ namespace CLS
 
 				int Language = User_Language - 1;
 
-				StatusBarPanel StBarSP = BGlobals.StBar.Panels[0];
-				StBarSP.Text = CLIFES_TEXTE.ProjektTexte[User_Language-1, 2];
+				BGlobals.StBar.Panels[0].Text = CLIFES_TEXTE.ProjektTexte[Language, 2];
 
 				// Menü Programm
 				BasisHauptMenue.MenuItems[0].Text = "&" + CLIFES_TEXTE.ProjektTexte[Language, 0];
@@ -434,10 +433,7 @@ namespace CLS
 				// menu creation.
 				if(!BGlobals.Pause)//Da bewegter Cursor beim CreateMenues auch aufgerufen wird
 				{
-					bool GN = CLSGlobals.GenNull;
-					bool AG = CLSGlobals.AktGen;
-
-					if(GN || AG)
+					if(CLSGlobals.GenNull || CLSGlobals.AktGen)
 					{
 						BGlobals.FormPanel.Cursor = Cursors.Cross;
 					}
@@ -446,7 +442,7 @@ namespace CLS
 				// 0xFFFF is passed as the first argument so the status bar text is rebuilt in
 				// full.
 				CLSProcs.StatusBarText(0xFFFF, CLSGlobals.Aktion, CLSGlobals.konstant, CLSGlobals.alternierend, CLSGlobals.ausgestorben, CLSGlobals.Generation,
-															CLSGlobals.ZellenAnz, CLSGlobals.MausZellenPos, CLSGlobals.ColorLIFESound.CLifeS.Gestalten_Neu);
+															CLSGlobals.ZellenAnz, CLSGlobals.MausZellenPos, CLifeS.Gestalten_Neu);
 				
 				// Open dialogs reload their texts so they follow a language change.
 				if(Darstellung_Dialog != null)
@@ -633,7 +629,7 @@ namespace CLS
 				if(InvokeRequired)
 				{
 					BlinkerTimerDelegate BTd = new BlinkerTimerDelegate(BlinkerTimerHandler);
-					IAsyncResult iar = BeginInvoke(BTd, new object[] {obj, eea});
+					BeginInvoke(BTd, new object[] {obj, eea});
 
 					return;
 				}
@@ -763,19 +759,19 @@ namespace CLS
 			{
 				ThreadSynchroStart(); 
 
-				bool bTemp = false;
+				bool Geaendert = false;
 				if(sea.ScrollOrientation == ScrollOrientation.VerticalScroll)
 				{
-					// The scroll helpers update MatrAusgNp and report through bTemp whether a
+					// The scroll helpers update MatrAusgNp and report through Geaendert whether a
 					// redraw is needed.
-					CLSProcs.VertRollbalken(sea, CLSGlobals.FensterGr, ref CLSGlobals.MatrAusgNp, out bTemp);
+					CLSProcs.VertRollbalken(sea, CLSGlobals.FensterGr, ref CLSGlobals.MatrAusgNp, out Geaendert);
 				}
 				else if(sea.ScrollOrientation == ScrollOrientation.HorizontalScroll)
 				{
-					CLSProcs.HorzRollbalken(sea, CLSGlobals.FensterGr, ref CLSGlobals.MatrAusgNp, out bTemp);
+					CLSProcs.HorzRollbalken(sea, CLSGlobals.FensterGr, ref CLSGlobals.MatrAusgNp, out Geaendert);
 				}
 
-				if(bTemp)
+				if(Geaendert)
 				{
 					CLSGlobals.Ausgabezwang = true;
 				}
@@ -939,9 +935,8 @@ namespace CLS
 					case Keys.D7:
 					case Keys.D8:
 					case Keys.D9:
-						// Keys.D0 to Keys.D9 have the codes 48 to 57, so subtracting 48 gives the
-						// digit. Key 0 selects the default cell size Z_dDef.
-						CLSGlobals.Zellen_d = (int)kea.KeyCode - 48;
+						// Key 0 selects the default cell size Z_dDef.
+						CLSGlobals.Zellen_d = kea.KeyCode - Keys.D0;
 
 						if (kea.KeyCode == Keys.D0)
 						{
@@ -961,7 +956,7 @@ namespace CLS
 						break;
 					case Keys.KanaMode :
 						break;
-					case Keys.RButton | Keys.MButton | Keys.ShiftKey :
+					case (Keys)0x16 : //IME ein
 						break;
 					case Keys.JunjaMode :
 						break;
@@ -969,7 +964,7 @@ namespace CLS
 						break;
 					case Keys.HanjaMode :
 						break;
-					case Keys.RButton | Keys.Back | Keys.ShiftKey :
+					case (Keys)0x1A : //IME aus
 						break;
 					case Keys.Escape :
 						break;
@@ -1101,11 +1096,8 @@ namespace CLS
 
 				MenuItem MenuItemT = (MenuItem)obj;
 				
-				int MenuItemIndex = 0;
-
-				int ProgrammMenueLength;
-				ProgrammMenueLength = zenraTra.BASIS_MENUE_TEXTE.ProgrammMenueTexte.GetLength(1);
-				MenuItemIndex = MenuItemT.Index;
+				int ProgrammMenueLength = zenraTra.BASIS_MENUE_TEXTE.ProgrammMenueTexte.GetLength(1);
+				int MenuItemIndex = MenuItemT.Index;
 
 				// Indexes below the length of the base program menu belong to the base class. The
 				// cases below are the CLifeS entries that follow it.
@@ -1199,7 +1191,7 @@ namespace CLS
 							if(Ablauf_Dialog == null)
 							{
 								Ablauf_Dialog = new ABLAUF_DIALOG(CLSGlobals, BGlobals);
-								Ablauf_Dialog.Owner = (Form)this;
+								Ablauf_Dialog.Owner = this;
 								Ablauf_Dialog.Show();
 							}
 							else
@@ -1214,7 +1206,7 @@ namespace CLS
 							if(Darstellung_Dialog == null)
 							{
 								Darstellung_Dialog = new DARSTELLUNG_DIALOG(CLSGlobals, BGlobals);
-								Darstellung_Dialog.Owner = (Form)this;
+								Darstellung_Dialog.Owner = this;
 								Darstellung_Dialog.Show();
 							}
 							else
@@ -1269,12 +1261,9 @@ namespace CLS
 				}
 
 				MenuItem MenuItemT = (MenuItem)obj;
-				int MenuItemIndex = 0;
 
-				int KontextMenueLength;
-
-				KontextMenueLength = zenraTra.BASIS_MENUE_TEXTE.KontextMenueTexte.GetLength(1);
-				MenuItemIndex = MenuItemT.Index;
+				int KontextMenueLength = zenraTra.BASIS_MENUE_TEXTE.KontextMenueTexte.GetLength(1);
+				int MenuItemIndex = MenuItemT.Index;
 
 				// In the context menu the base entries take indexes 0 to 5, so the program cases
 				// here are the main menu cases shifted by 4.
@@ -1353,7 +1342,7 @@ namespace CLS
 							if(Ablauf_Dialog == null)
 							{
 								Ablauf_Dialog = new ABLAUF_DIALOG(CLSGlobals, BGlobals);
-								Ablauf_Dialog.Owner = (Form)this;
+								Ablauf_Dialog.Owner = this;
 								Ablauf_Dialog.Show();
 							}
 							else
@@ -1368,7 +1357,7 @@ namespace CLS
 							if(Darstellung_Dialog == null)
 							{
 								Darstellung_Dialog = new DARSTELLUNG_DIALOG(CLSGlobals, BGlobals);
-								Darstellung_Dialog.Owner = (Form)this;
+								Darstellung_Dialog.Owner = this;
 								Darstellung_Dialog.Show();
 							}
 							else
@@ -1407,10 +1396,8 @@ namespace CLS
 		public override void HilfeMenueOnClick(object obj, EventArgs ea)
 		{
 			MenuItem MenuItemT = (MenuItem)obj;
-			int MenuItemIndex = 0;
-			MenuItemIndex = MenuItemT.Index;
 
-			switch(MenuItemIndex)
+			switch(MenuItemT.Index)
 			{
 				case 2 : //Hilfe
 					// Help_Language 1 to 7 selects the help file. Any other value opens nothing.
@@ -1495,9 +1482,7 @@ namespace CLS
 					WebLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(WebLinkLabel_LinkClicked);
 					WebLinkLabel.Text = CLIFES_TEXTE.ProjektTexte[BGlobals.User_Language-1, 1];
 					WebLinkLabel.TextAlign = ContentAlignment.MiddleCenter;
-					string linkwort;
-					
-					linkwort = "www.vendor.example";
+					string linkwort = "www.vendor.example";
 					// Link ranges are found by searching the localized text. A link word that is
 					// missing from that text gives IndexOf -1.
 					WebLinkLabel.Links.Add(WebLinkLabel.Text.IndexOf(linkwort), linkwort.Length, 
@@ -1586,7 +1571,7 @@ namespace CLS
 					{
 						if (LiLaFont != null)
 						{
-							((IDisposable)LiLaFont).Dispose();
+							LiLaFont.Dispose();
 						}
 					}
 
@@ -1597,11 +1582,9 @@ namespace CLS
 
 		private void WebLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs ea) //InfoFormLink
 		{
-			LinkLabel.Link ML = ea.Link;
-			string WebLink = ML.LinkData as string;
 			// The link data holds the target address, which is opened by the system's default
 			// handler.
-			Process.Start(WebLink);
+			Process.Start(ea.Link.LinkData as string);
 		}
 
 	}
