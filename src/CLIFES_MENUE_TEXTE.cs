@@ -1,12 +1,7 @@
-// CLIFES_MENUE_TEXTE.cs: interface file to the class CLifeSMenueTexte
+// CLIFES_MENUE_TEXTE.cs: the texts of the program menu in six languages
 
 
-using
-System.Diagnostics;
-
-
-namespace
-CLS
+namespace CLS
 {
   [System.CLSCompliant(true)]
   public class CLIFES_MENUE_TEXTE
